@@ -40,10 +40,9 @@ public static class Game
     {
         Input.spaceDown = line == "space";
         GameObject.Frame();
-        var other = GameObject.FindGameObjectWithTag(line);
         if (line == "score")
             GameObject.FindGameObjectWithTag("SafePlatform").SendMessage("OnTriggerEnter2D", cet.gameObject.GetComponent<Collider2D>());
-        else if (other != null)
+        else if (GameObject.FindGameObjectWithTag(line) is GameObject other)
             cet.gameObject.SendMessage("OnCollisionEnter2D", new Collision2D { gameObject = other });
         Console.WriteLine($"score {logic.scoreTxt.text} jumps {cet.no_of_jumps} y {cet.transform.position.y:0.0} objects {GameObject.scene.Count}"
             + (logic.GGScreen.activeSelf ? " GAME OVER" : ""));
